@@ -1,0 +1,25 @@
+using Newtonsoft.Json;
+
+namespace InstagramApi
+{
+    /// <summary>
+    /// Caption text with its own author details, separate from the post's author.
+    /// </summary>
+    public class Caption
+    {
+        public string status { set; get; }
+        public long user_id { set; get; }
+        /// <summary>
+        /// Held as a float, so a large time value loses precision.
+        /// </summary>
+        public float created_at_utc { set; get; }
+        public float created_at { set; get; }
+        public int bit_flags { set; get; }
+        public User user { set; get; }
+        public string content_type { set; get; }
+        public string text { set; get; }
+        public long media_id { set; get; }
+        public long pk { set; get; }
+        public int type { set; get; }
+    }
+}

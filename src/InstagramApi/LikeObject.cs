@@ -1,0 +1,16 @@
+using InstagramApi;
+
+
+using Newtonsoft.Json;
+
+namespace InstagramApi
+{
+    /// <summary>
+    /// Only the status string of a like request is read.
+    /// </summary>
+    public class LikeObject
+    {
+        public string status { get; set; }
+
+    }
+}

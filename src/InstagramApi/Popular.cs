@@ -1,0 +1,1 @@
+namespace InstagramApi { public class Popular { private string _status; private int _num_results; private PopularItem[] _items; public string status { get { return _status; } set { _status = value; } } public PopularItem[] items { get { return _items; } set { _items = value; } } public int num_results { get { return _num_results; } set { _num_results = value; } } }}

@@ -1,0 +1,20 @@
+using Microsoft.Win32;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Forms;
+using System.Windows.Interop;
+using System.Windows.Threading;
+
+namespace Program
+{
+    /// <summary>
+    /// Takes an integer class key and returns a delegate.
+    /// </summary>
+    internal delegate Delegate GetHandler(int classKey);
+    
+    /// <summary>
+    /// Per-window callback taking a handle and a pointer argument.
+    /// </summary>
+    internal delegate bool WindowEnum (int hWnd, IntPtr lParam);
+}
