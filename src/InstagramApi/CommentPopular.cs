@@ -1,5 +1,4 @@
 using System;
-using InstagramApi.Libraries;
 
 namespace InstagramApi
 {

@@ -1,4 +1,3 @@
-using MediaKit;
 using Newtonsoft.Json;
 
 namespace InstagramApi

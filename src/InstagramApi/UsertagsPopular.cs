@@ -1,4 +1,3 @@
-using InstagramApi.Libraries;
 
 namespace InstagramApi
 {
