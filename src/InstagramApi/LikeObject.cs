@@ -11,6 +11,10 @@ namespace InstagramApi
     public class LikeObject
     {
         public string status { get; set; }
+        /// <summary>
+        /// The reply's status under the name the views read.
+        /// </summary>
+        public string Message => status;
 
     }
 }
