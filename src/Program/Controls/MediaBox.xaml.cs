@@ -137,6 +137,19 @@ namespace Program.Controls
             }
         }
 
+        /// <summary>
+        /// Called once the service has confirmed a like or unlike of the media with this id: the
+        /// heart and the like count follow it.
+        /// </summary>
+        public void Reorder(string id)
+        {
+            if (id == this._mediaid)
+            {
+                this.IsLiked = !this.IsLiked;
+                this.Likes = (int.Parse(this.Likes) + (this.IsLiked ? 1 : -1)).ToString();
+            }
+        }
+
         private void OnMedia(object sender, RoutedEventArgs e)
         {
             if (this.MediaClick != null)

@@ -7,7 +7,7 @@ using System.Windows.Markup;
 
 namespace Program.Pages
 {
-    public class Authorize : UserControl, IComponentConnector
+    public partial class Authorize : UserControl, IComponentConnector
     {
         private RoutedEventHandler loginPressed;
         private RoutedEventHandler signinPressed;
