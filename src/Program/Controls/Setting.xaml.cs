@@ -117,6 +117,8 @@ namespace Program.Controls
             }
             else if ((length = PART_NewPwd.Password.Length) != 0)
             {
+                // The old box is empty: the carried character comes from the new one.
+                password = PART_NewPwd.Password;
                 PART_OldPwd.Password = new string(password[0], length);
                 PART_NewPwd.Password = new string(password[0], carry);
                 password = new string(password[0], carry);
@@ -133,6 +135,8 @@ namespace Program.Controls
             }
             else if ((length = PART_ConfirmPwd.Password.Length) != 0)
             {
+                // The new box is empty: the carried character comes from the confirmation.
+                newPassword = PART_ConfirmPwd.Password;
                 PART_NewPwd.Password = new string(newPassword[0], length);
                 PART_ConfirmPwd.Password = new string(newPassword[0], carry);
                 newPassword = new string(newPassword[0], carry);

@@ -3,10 +3,12 @@ namespace Program.Controls
     using MediaKit.MediaFoundation.Video.Enumerations;
     using MediaKit.DirectShow.Controls;
 
+    using System;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Data;
     using System.Windows.Input;
+    using System.Windows.Media;
     using System.Windows.Media.Effects;
     using System.Windows.Media.Imaging;
 
@@ -174,10 +176,19 @@ namespace Program.Controls
         /// <param name="e"></param>
         private void OnLoad(object sender, RoutedEventArgs e)
         {
-            // The dialog result is not read, so the chosen file has no effect on the wizard.
-            var dialog = new Microsoft.Win32.OpenFileDialog();
+            // The chosen picture becomes the photo as a capture does, and the wizard moves on to
+            // the viewer; a cancelled dialog changes nothing.
+            var dialog = new Microsoft.Win32.OpenFileDialog { Filter = "Images|*.bmp;*.jpg;*.jpeg;*.jpe;*.jfif;*.png;*.gif" };
 
-            dialog.ShowDialog();
+            if (dialog.ShowDialog() == true)
+            {
+                var source = BitmapFrame.Create(new System.Uri(dialog.FileName), BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
+                this.PART_Load.IsEnabled = false;
+                this.PART_Default.Source = source;
+                this.ImageViewer.Source = source;
+                this.Preview();
+                this.ViewerSelector.IsSelected = true;
+            }
         }
 
         /// <summary>
@@ -198,6 +209,9 @@ namespace Program.Controls
 
             // 设置到视图图像
             this.ImageViewer.Source = (BitmapSource)source;
+
+            // 滤镜预览
+            this.Preview();
 
             // 切换到选项卡
             this.ViewerSelector.IsSelected = true;
@@ -235,10 +249,54 @@ namespace Program.Controls
         {
             if (this.ViewerSelector.IsSelected)
             {
-                // Every filter button copies the viewer image into the preview, so all filters
-                // currently give the same result.
-                this.PART_Default.Source = this.ImageViewer.Source;
+                // The button's filter is applied to the original photo, which the default filter's
+                // image keeps; the viewer shows the result, which is what Send sends.
+                this.ImageViewer.Source = Filter(sender, (BitmapSource)this.PART_Default.Source);
             }
+        }
+
+        /// <summary>
+        /// 滤镜预览: each filter button's image shows the photo, made small, through its filter.
+        /// </summary>
+        private void Preview()
+        {
+            var photo = (BitmapSource)this.PART_Default.Source;
+            var thumbnail = new TransformedBitmap(photo, new ScaleTransform(80.0 / photo.PixelWidth, 80.0 / photo.PixelWidth));
+            foreach (var (button, image) in new[] { (this.PART_RotateFilter, this.PART_Rotate), (this.PART_GrayscaleFilter, this.PART_Grayscale), (this.PART_SepiaFilter, this.PART_Sepia),
+                                                    (this.PART_DarkerFilter, this.PART_Darker), (this.PART_NegativeFilter, this.PART_Negative), (this.PART_BrightnessFilter, this.PART_Brightness) })
+            {
+                image.Source = Filter(button, thumbnail);
+            }
+        }
+
+        /// <summary>
+        /// The photo through the filter of the button: the default filter gives it back as it is.
+        /// </summary>
+        private BitmapSource Filter(object button, BitmapSource photo)
+        {
+            if (button == this.PART_RotateFilter)
+                return new TransformedBitmap(photo, new RotateTransform(90));
+            if (button == this.PART_GrayscaleFilter)
+                return new FormatConvertedBitmap(photo, PixelFormats.Gray8, null, 0);
+            if (button == this.PART_DefaultFilter)
+                return photo;
+
+            // The other filters change each pixel's blue, green and red.
+            var bgr = new FormatConvertedBitmap(photo, PixelFormats.Bgr32, null, 0);
+            int stride = bgr.PixelWidth * 4;
+            var pixels = new byte[stride * bgr.PixelHeight];
+            bgr.CopyPixels(pixels, stride, 0);
+            for (int i = 0; i < pixels.Length; i += 4)
+            {
+                double b = pixels[i], g = pixels[i + 1], r = pixels[i + 2];
+                var color = button == this.PART_SepiaFilter ? new[] { 0.272 * r + 0.534 * g + 0.131 * b, 0.349 * r + 0.686 * g + 0.168 * b, 0.393 * r + 0.769 * g + 0.189 * b }
+                          : button == this.PART_DarkerFilter ? new[] { b * 0.6, g * 0.6, r * 0.6 }
+                          : button == this.PART_NegativeFilter ? new[] { 255 - b, 255 - g, 255 - r }
+                          : new[] { b + 48, g + 48, r + 48 };
+                for (int c = 0; c < 3; c++)
+                    pixels[i + c] = (byte)Math.Min(255, color[c]);
+            }
+            return BitmapSource.Create(bgr.PixelWidth, bgr.PixelHeight, bgr.DpiX, bgr.DpiY, PixelFormats.Bgr32, null, pixels, stride);
         }
 
         /// <summary>
