@@ -84,6 +84,7 @@ namespace Program
             SettingPanel.Update();
             ShowProfile(myPk);
             ShowFeed(FeedPanel, Timeline);
+            Tabs.SelectedIndex = 0;
         });
 
         private static string[] Remembered()
