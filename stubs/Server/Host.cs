@@ -252,7 +252,8 @@ namespace Server
         /// </summary>
         private JObject Page(IEnumerable<Media> media, string maxId, Account me, string site)
         {
-            var older = media.Where(p => !long.TryParse(maxId, out var max) || p.Pk < max).OrderByDescending(p => p.Pk).ToList();
+            var max = long.TryParse(maxId, out var pk) ? pk : long.MaxValue;
+            var older = media.Where(p => p.Pk < max).OrderByDescending(p => p.Pk).ToList();
             var page = older.Take(PageSize).ToList();
             var more = older.Count > PageSize;
             return Ok("num_results", page.Count, "auto_load_more_enabled", true, "more_available", more,
