@@ -38,11 +38,12 @@ namespace Program.Controls
         }
 
         /// <summary>
-        /// Copies the account fields into the form and checks the stored avatar at
-        /// DataDir/login/avatar.jpg.
+        /// Copies the account fields into the form, the privacy and gender the service holds into
+        /// the radio buttons, and checks the stored avatar at DataDir/login/avatar.jpg.
         /// </summary>
         public void Update()
         {
+            instagram.SettingsAccount(false, ref PART_Name, ref PART_Mail, ref PART_Login, ref PART_Website, ref PART_About, ref PART_Phone, ref OpenAccount, ref CloseAccount, ref None, ref Man, ref FoMan);
             PART_Name.Text = instagram.Name;
             PART_Login.Text = instagram.Login;
             PART_Website.Text = instagram.Website;
@@ -98,50 +99,15 @@ namespace Program.Controls
         }
 
         /// <summary>
-        /// Each PasswordBox shows one of three steps: old, new and confirmation. Text typed in one
-        /// box is carried over into the next box as repeated characters.
+        /// Each PasswordBox holds one of three steps: old, new and confirmation. The checks and the
+        /// change use what was typed in them.
         /// </summary>
         private void OnPasswordChanged(object sender, RoutedEventArgs e)
         {
-            int length, carry;
             string password, newPassword, confirmPassword;
 
-            length = PART_OldPwd.Password.Length;
-            carry = PART_NewPwd.Password.Length;
             password = PART_OldPwd.Password;
-
-            if (length != 0)
-            {
-                PART_NewPwd.Password = new string(password[0], length); //чтобы не цеплять компоненты отвечающие за вставку фрагментов из памяти
-                password = new string(password[0], carry);
-            }
-            else if ((length = PART_NewPwd.Password.Length) != 0)
-            {
-                // The old box is empty: the carried character comes from the new one.
-                password = PART_NewPwd.Password;
-                PART_OldPwd.Password = new string(password[0], length);
-                PART_NewPwd.Password = new string(password[0], carry);
-                password = new string(password[0], carry);
-            }
-
-            // Runs the same carry-over between the new and confirmation boxes as above.
-            length = PART_NewPwd.Password.Length;
-            carry = PART_ConfirmPwd.Password.Length;
             newPassword = PART_NewPwd.Password;
-            if (length != 0)
-            {
-                PART_ConfirmPwd.Password = new string(newPassword[0], length);
-                newPassword = new string(newPassword[0], carry);
-            }
-            else if ((length = PART_ConfirmPwd.Password.Length) != 0)
-            {
-                // The new box is empty: the carried character comes from the confirmation.
-                newPassword = PART_ConfirmPwd.Password;
-                PART_NewPwd.Password = new string(newPassword[0], length);
-                PART_ConfirmPwd.Password = new string(newPassword[0], carry);
-                newPassword = new string(newPassword[0], carry);
-            }
-
             confirmPassword = PART_ConfirmPwd.Password;
 
             string text;
@@ -150,7 +116,7 @@ namespace Program.Controls
             // for example a match with a short password falls to the second branch.
             if
             (
-                password.Length >= 6
+                newPassword.Length >= 6
                 &&
                 newPassword.Equals(confirmPassword)
             )
@@ -237,7 +203,7 @@ namespace Program.Controls
             }
             else if
             (
-                password.Length < 6
+                newPassword.Length < 6
                 &&
                 newPassword.Equals(confirmPassword)
             )
