@@ -50,7 +50,11 @@ namespace Program
                 MessageBox.Show(this, "A password reset has been sent for " + AuthorizePage.Login + ".");
             });
 
-            Profile.Clicked = top => Try(() => instagram.Follow(profilePk));
+            Profile.Clicked = top => Try(() =>
+            {
+                instagram.Follow(profilePk);
+                ShowFeed(FeedPanel, Timeline);
+            });
             Profile.Used = top => ShowFeed(ProfilePanel, UserFeed);
             Uploader.Send += OnSend;
 
@@ -60,12 +64,7 @@ namespace Program
                 if (Remembered() is string[] account)
                     Remember(login, password == "" ? account[1] : password);
             };
-            SettingPanel.AvatarChanged += avatar => Try(() =>
-            {
-                IO.Cache.Get(instagram.UserInfo(myPk).user.profile_pic_url).Delete();
-                if (profilePk == myPk)
-                    ShowProfile(myPk);
-            });
+            SettingPanel.AvatarChanged += avatar => ShowProfile(myPk);
         }
 
         /// <summary>
@@ -127,28 +126,28 @@ namespace Program
         private (IEnumerable<MediaBox>, bool, string) Timeline(string maxId)
         {
             var page = instagram.Timeline(maxId);
-            return (page.items.Select(i => Card(i.id, i.image_versions[0].url, i.user.profile_pic_url, i.user.username, i.caption?.text, i.like_count, i.has_liked, i.video_versions != null)).ToList(),
+            return (page.items.Select(i => Card(i.id, i.image_versions[0].url, i.user.profile_pic_url, i.user.username, i.caption?.text, i.like_count, i.has_liked, i.video_versions?[0].url)).ToList(),
                     page.more_available, page.next_max_id);
         }
 
         private (IEnumerable<MediaBox>, bool, string) UserFeed(string maxId)
         {
             var page = instagram.UserFeed(profilePk, maxId);
-            return (page.items.Select(i => Card(i.id, i.image_versions[0].url, i.user.profile_pic_url, i.user.username, i.caption?.text, i.like_count, i.has_liked, i.video_versions != null)).ToList(),
+            return (page.items.Select(i => Card(i.id, i.image_versions[0].url, i.user.profile_pic_url, i.user.username, i.caption?.text, i.like_count, i.has_liked, i.video_versions?[0].url)).ToList(),
                     page.more_available, page.next_max_id);
         }
 
         private (IEnumerable<MediaBox>, bool, string) TagFeed(string tag, string maxId)
         {
             var page = instagram.TagFeed(tag, maxId);
-            return (page.items.Select(i => Card(i.id, i.image_versions[0].url, i.user.profile_pic_url, i.user.username, i.caption?.text, i.like_count, false, false)).ToList(),
+            return (page.items.Select(i => Card(i.id, i.image_versions[0].url, i.user.profile_pic_url, i.user.username, i.caption?.text, i.like_count, false, null)).ToList(),
                     page.more_available, page.next_max_id);
         }
 
-        private MediaBox Card(string id, string source, string avatar, string username, string text, int likes, bool liked, bool video)
+        private MediaBox Card(string id, string source, string avatar, string username, string text, int likes, bool liked, string video)
         {
-            var card = new MediaBox(id) { InstagramService = instagram, Source = source, Avatar = avatar, Username = username, Text = text, Likes = likes.ToString(), IsLiked = liked, HasVideo = video, Tag = id };
-            card.MediaClick += (s, e) => Open(card);
+            var card = new MediaBox(id) { InstagramService = instagram, Source = source, Avatar = avatar, Username = username, Text = text, Likes = likes.ToString(), IsLiked = liked, HasVideo = video != null, Tag = id };
+            card.MediaClick += (s, e) => Open(card, video);
             card.ProfilePressed += (s, e) => ShowProfile(AuthorOf(card));
             return card;
         }
@@ -159,9 +158,9 @@ namespace Program
         private static long AuthorOf(MediaBox card) => long.Parse(((string)card.Tag).Split('_')[1]);
 
         /// <summary>
-        /// Opens the card's post over the window.
+        /// Opens the card's post over the window; a video post's player gets the video's address.
         /// </summary>
-        private void Open(MediaBox card) => Try(() =>
+        private void Open(MediaBox card, string video) => Try(() =>
         {
             var owner = AuthorOf(card);
             var view = new MediaView
@@ -174,8 +173,11 @@ namespace Program
                 Caption = card.Text,
                 Website = instagram.UserInfo(owner).user.external_url,
                 IsLike = card.IsLiked,
-                IsRemovable = owner == myPk
+                IsRemovable = owner == myPk,
+                IsPlay = video != null
             };
+            if (video != null)
+                view.Media.Source = new Uri(video);
             view.Box(card);
             view.CommentClick += (s, e) => ShowComments(view);
             view.AddCommentClick += (s, recaiver, text) => Try(() =>

@@ -83,8 +83,13 @@ namespace Server
             Match match;
             if ((match = Regex.Match(path, @"^/media/(\d+)\.jpg$")).Success)
                 return Picture(response, Post(long.Parse(match.Groups[1].Value)).Jpeg);
-            if ((match = Regex.Match(path, @"^/users/(\d+)/picture\.jpg$")).Success)
-                return Picture(response, User(long.Parse(match.Groups[1].Value)).Picture);
+            if ((match = Regex.Match(path, @"^/users/(\d+)/picture(/(\d+))?\.jpg$")).Success)
+            {
+                // Each uploaded picture has its own number; the address without one is the blank.
+                var pictures = User(long.Parse(match.Groups[1].Value)).Pictures;
+                var number = match.Groups[3].Success ? int.Parse(match.Groups[3].Value) : 0;
+                return Picture(response, number == 0 ? null : pictures.ElementAtOrDefault(number - 1) ?? throw new Refusal(404, "not_found"));
+            }
             if (!path.StartsWith("/api/v1/"))
                 throw new Refusal(404, "not_found");
 
@@ -129,7 +134,7 @@ namespace Server
             }
             if (call == "POST accounts/change_profile_picture/")
             {
-                me.Picture = Jpeg(body);
+                me.Pictures.Add(Jpeg(body));
                 return Ok("user", Describe(me, site, true));
             }
             if (call == "POST media/upload/")
@@ -302,8 +307,8 @@ namespace Server
                 ["username"] = account.Username,
                 ["full_name"] = account.FullName,
                 ["is_private"] = account.IsPrivate,
-                ["profile_pic_url"] = site + "users/" + account.Pk + "/picture.jpg",
-                ["has_anonymous_profile_picture"] = account.Picture == null,
+                ["profile_pic_url"] = site + "users/" + account.Pk + (account.Pictures.Count == 0 ? "/picture.jpg" : "/picture/" + account.Pictures.Count + ".jpg"),
+                ["has_anonymous_profile_picture"] = account.Pictures.Count == 0,
                 ["biography"] = account.Biography,
                 ["external_url"] = account.Website
             };
@@ -356,7 +361,7 @@ namespace Server
             public string Username, Password, FullName = "", Email = "", Phone = "", Biography = "", Website = "";
             public int Gender = 3;
             public bool IsPrivate;
-            public byte[] Picture;
+            public readonly List<byte[]> Pictures = new List<byte[]>();
             public readonly HashSet<long> Following = new HashSet<long>();
         }
 

@@ -227,6 +227,7 @@ namespace Program.Controls
         void OnRemoveRecaiver(object sender, MouseButtonEventArgs e)
         {
             this.Recaiver = null;
+            ((TextBlock)sender).GetBindingExpression(TextBlock.TextProperty).UpdateTarget();
         }
 
         void OnAddComment(object sender, RoutedEventArgs e)
