@@ -256,7 +256,7 @@ namespace Program
         });
 
         /// <summary>
-        /// The camera runs while the Upload tab is shown.
+        /// The camera runs while the Upload tab is shown; a closed wizard starts again at the camera.
         /// </summary>
         private void OnTab(object sender, SelectionChangedEventArgs e)
         {
@@ -264,8 +264,11 @@ namespace Program
                 return;
             if (UploadTab.IsSelected)
             {
+                var closed = Uploader.Visibility != Visibility.Visible;
                 Uploader.Visibility = Visibility.Visible;
                 Uploader.Start();
+                if (closed)
+                    Uploader.Back();
             }
             else
             {

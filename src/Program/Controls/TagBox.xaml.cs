@@ -71,34 +71,21 @@ namespace Program.Controls
             }
             set
             {
-                string text = value >= 1000000000000 ? ConvertFormat(String.Format("{0:0} B posts", value / 1000000000000 * 100), 2) :
-                              value >= 1000000000 ? ConvertFormat(String.Format("{0:0} M posts", value / 1000000000 * 100), 2) :
-                              value >= 1000000 ? ConvertFormat(String.Format("{0:0} K posts", value / 1000000 * 100), 2) :
-                              ConvertFormat(String.Format("{0:0} posts", value / 1000 * 100), 2);
+                string text = value >= 1000000000 ? ConvertFormat(value, 1000000000) + " B posts" :
+                              value >= 1000000 ? ConvertFormat(value, 1000000) + " M posts" :
+                              value >= 1000 ? ConvertFormat(value, 1000) + " K posts" :
+                              ConvertFormat(value, 1) + " posts";
 
                 PART_Posts.Text = text;
             }
         }
 
-        private string ConvertFormat(string value, int offset)
+        /// <summary>
+        /// The count in units, cut to at most two decimals, with a point under every locale.
+        /// </summary>
+        private string ConvertFormat(double value, double unit)
         {
-            string mimic = value.Substring(value.Length - 2, 2);
-
-            string src = value.Remove(value.Length - 2);
-            if
-            (
-                mimic.IndexOf(',') != -1
-                ||
-                mimic.IndexOf('.') != -1
-            )
-                mimic = mimic.Substring(1, mimic.Length - 1);
-
-            int result;
-            if (mimic.Length > 1)
-                if (int.TryParse(mimic, out result))
-                    mimic = (result / offset).ToString();
-
-            return String.Format("{0}.{1}", src, mimic);
+            return (Math.Floor(value * 100 / unit) / 100).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
