@@ -3,18 +3,10 @@ using System.Runtime.Serialization;
 namespace InstagramApi
 {
     /// <summary>
-    /// One image rendition of a post, shaped like MediaDataVideoVersion.
+    /// One image rendition of a post, with the fields of a video rendition.
     /// </summary>
     [DataContract]
-    public class MediaDataImageVersion
+    public class MediaDataImageVersion : MediaDataVideoVersion
     {
-        [DataMember]
-        public int height { get; set; }
-        [DataMember]
-        public int type { get; set; }
-        [DataMember]
-        public string url { get; set; }
-        [DataMember]
-        public int width { get; set; }
     }
 }
