@@ -158,15 +158,7 @@ namespace InstagramApi
         /// </summary>
         public Task<bool> SaveImage(BitmapImage image, bool post, bool profile)
         {
-            var encoder = new JpegBitmapEncoder();
-            encoder.Frames.Add(BitmapFrame.Create(image));
-            byte[] jpeg;
-            using (var stream = new MemoryStream())
-            {
-                encoder.Save(stream);
-                jpeg = stream.ToArray();
-            }
-
+            var jpeg = Jpeg(image);
             return Task.Run(() =>
             {
                 try
@@ -211,6 +203,20 @@ namespace InstagramApi
         /// Posts a photo, given as JPEG bytes, with its caption.
         /// </summary>
         public ChangePassword Post(string caption, byte[] jpeg) => Request<ChangePassword>("media/upload/?caption=" + Escape(caption), null, jpeg);
+
+        /// <summary>
+        /// The image encoded as JPEG, as the uploads send it.
+        /// </summary>
+        public static byte[] Jpeg(BitmapSource image)
+        {
+            var encoder = new JpegBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create(image));
+            using (var stream = new MemoryStream())
+            {
+                encoder.Save(stream);
+                return stream.ToArray();
+            }
+        }
 
         private void ChangePassword(string oldPassword, string newPassword)
         {

@@ -280,13 +280,7 @@ namespace Program
         {
             try
             {
-                var encoder = new JpegBitmapEncoder();
-                encoder.Frames.Add(BitmapFrame.Create(image));
-                using (var stream = new MemoryStream())
-                {
-                    encoder.Save(stream);
-                    instagram.Post(caption, stream.ToArray());
-                }
+                instagram.Post(caption, Instagram.Jpeg(image));
                 sender.Success("The photo has been posted.");
                 ShowFeed(FeedPanel, Timeline);
             }
