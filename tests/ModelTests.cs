@@ -11,8 +11,8 @@ namespace Tests
             ""id"":""42_7"",""pk"":42,""like_count"":3,""has_liked"":true,
             ""location"":{""external_source"":""facebook_places"",""city"":""paris"",""name"":""louvre"",""facebook_places_id"":3000000000,""external_id"":7,
                 ""state"":""idf"",""address"":""rue de rivoli"",""lat"":48.5,""pk"":11,""lng"":2.25,""foursquare_v2_id"":""4adcda""},
-            ""usertags"":{""entries"":[{""position"":[0.25,0.5],""user"":{""username"":""tagged"",""pk"":12,""profile_pic_url"":""http://t/12.jpg"",""is_private"":true,""full_name"":""tag one""}}]},
-            ""likers"":[{""username"":""liker"",""pk"":13,""profile_pic_url"":""http://t/13.jpg"",""is_private"":true,""full_name"":""like one""}],
+            ""usertags"":{""entries"":[{""position"":[0.25,0.5],""user"":{""username"":""tagged"",""pk"":3000000012,""profile_pic_url"":""http://t/12.jpg"",""is_private"":true,""full_name"":""tag one""}}]},
+            ""likers"":[{""username"":""liker"",""pk"":3000000013,""profile_pic_url"":""http://t/13.jpg"",""is_private"":true,""full_name"":""like one""}],
             ""comments"":[{""text"":""nice"",""user"":{""username"":""critic"",""pk"":5000000000,""profile_pic_url"":""http://t/14.jpg"",""is_private"":true,""full_name"":""crit one""}}],
             ""image_versions"":[{""url"":""http://t/42.jpg"",""width"":640,""type"":1,""height"":480}],
             ""video_versions"":[{""url"":""http://t/42.mp4"",""width"":320,""type"":101,""height"":240}]}]}";
@@ -38,6 +38,28 @@ namespace Tests
 
             AssertSame(UserFeedPage, feed);
             AssertSame(TagFeedPage, tags);
+        }
+
+        /// <summary>
+        /// Ten-digit times keep every second and account ids beyond Int32 bind.
+        /// </summary>
+        [Fact]
+        public void PostsKeepTimesAndLargeIds()
+        {
+            var feed = JsonConvert.DeserializeObject<Rootobject>(@"{""items"":[{""taken_at"":1700000123,""caption"":{""created_at"":1700000123}}]}");
+            var popular = JsonConvert.DeserializeObject<Popular>(@"{""items"":[{""taken_at"":1700000123,""caption"":{""created_at"":1700000123.5}}]}");
+            var media = JsonConvert.DeserializeObject<MediaDataItem>(@"{""caption"":{""user_id"":3000000001,""user"":{""pk"":3000000001}},
+                ""comments"":[{""user_id"":3000000002}],""usertags"":{""in"":[{""user"":{""pk"":3000000003}}]},""recipients"":[{""pk"":3000000004}]}");
+
+            Assert.Equal(1700000123, feed.items[0].taken_at);
+            Assert.Equal(1700000123, feed.items[0].caption.created_at);
+            Assert.Equal(1700000123, popular.items[0].taken_at);
+            Assert.Equal(1700000123.5, popular.items[0].caption.created_at);
+            Assert.Equal(3000000001L, media.caption.user_id);
+            Assert.Equal(3000000001L, media.caption.user.pk);
+            Assert.Equal(3000000002L, media.comments[0].user_id);
+            Assert.Equal(3000000003L, media.usertags.@in[0].user.pk);
+            Assert.Equal(3000000004L, media.recipients[0].pk);
         }
 
         private static void AssertSame(string json, object page)

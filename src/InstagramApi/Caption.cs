@@ -9,11 +9,8 @@ namespace InstagramApi
     {
         public string status { set; get; }
         public long user_id { set; get; }
-        /// <summary>
-        /// Held as a float, so a large time value loses precision.
-        /// </summary>
-        public float created_at_utc { set; get; }
-        public float created_at { set; get; }
+        public double created_at_utc { set; get; }
+        public double created_at { set; get; }
         public int bit_flags { set; get; }
         public User user { set; get; }
         public string content_type { set; get; }

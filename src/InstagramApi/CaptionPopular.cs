@@ -30,7 +30,7 @@ namespace InstagramApi
         /// Holds a number with a fractional part. Keys absent from the JSON leave each property at
         /// its default: 0, null or false.
         /// </summary>
-        public float created_at
+        public double created_at
         {
             get;
             set;

@@ -21,7 +21,7 @@ namespace InstagramApi
 			/// callers must check for null before indexing or reading members.
 			/// </summary>
 			private CommentPopular[] _comments;
-			private Single _device_timestamp;
+			private Double _device_timestamp;
 			/// <summary>
 			/// Value-type fields have no null state. A missing key leaves 0 or false, which looks
 			/// the same as a real zero or false.
@@ -31,7 +31,7 @@ namespace InstagramApi
 			private Int32 _media_type;
 			private String _organic_tracking_token;
 			private Boolean _caption_is_edited;
-			private Single _taken_at;
+			private Double _taken_at;
 			private Int32 _filter_type;
 			private ExplorePopular _explore;
 			private UserPopular _user;
@@ -86,7 +86,7 @@ namespace InstagramApi
 				get => _comments;
 				set => _comments = value;
 			}
-			public Single device_timestamp {
+			public Double device_timestamp {
 				get => _device_timestamp;
 				set => _device_timestamp = value;
 			}
@@ -110,7 +110,7 @@ namespace InstagramApi
 				get => _caption_is_edited;
 				set => _caption_is_edited = value;
 			}
-			public Single taken_at {
+			public Double taken_at {
 				get => _taken_at;
 				set => _taken_at = value;
 			}

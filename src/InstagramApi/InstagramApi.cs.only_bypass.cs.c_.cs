@@ -238,7 +238,7 @@ namespace InstagramApi
             }
         }
         /// <summary>
-        /// This uses User2, so its pk is an int. Comment authors use User3, whose pk is a long.
+        /// This uses User2; comment authors use User3.
         /// </summary>
         public User2 user
         {
@@ -264,7 +264,7 @@ namespace InstagramApi
     public class User2
     {
         private string _username;
-        private int _pk;
+        private long _pk;
         private string _profilePicUrl;
         private bool _isPrivate;
         private string _fullName;
@@ -279,7 +279,7 @@ namespace InstagramApi
                 catch { throw ; }
             }
         }
-        public int pk
+        public long pk
         {
             get {
                 try { return ((GetPk)Module.Invoke.Invoke(614))(this); }
@@ -325,8 +325,8 @@ namespace InstagramApi
         }
         private delegate string GetUsername(User2 owner);
         private delegate void SetUsername(User2 owner, string value);
-        private delegate int GetPk(User2 owner);
-        private delegate void SetPk(User2 owner, int value);
+        private delegate long GetPk(User2 owner);
+        private delegate void SetPk(User2 owner, long value);
         private delegate string GetProfilePicUrl(User2 owner);
         private delegate void SetProfilePicUrl(User2 owner, string value);
         private delegate bool GetIsPrivate(User2 owner);
@@ -336,13 +336,13 @@ namespace InstagramApi
     }
 
     /// <summary>
-    /// Liker has the same fields as User2, including an int pk. Its delegates take a Liker owner,
+    /// Liker has the same fields as User2. Its delegates take a Liker owner,
     /// so User2's dispatcher entries cannot serve it.
     /// </summary>
     public class Liker
     {
         private string _username;
-        private int _pk;
+        private long _pk;
         private string _profilePicUrl;
         private bool _isPrivate;
         private string _fullName;
@@ -357,7 +357,7 @@ namespace InstagramApi
                 catch { throw ; }
             }
         }
-        public int pk
+        public long pk
         {
             get {
                 try { return ((GetPk)Module.Invoke.Invoke(624))(this); }
@@ -403,8 +403,8 @@ namespace InstagramApi
         }
         private delegate string GetUsername(Liker owner);
         private delegate void SetUsername(Liker owner, string value);
-        private delegate int GetPk(Liker owner);
-        private delegate void SetPk(Liker owner, int value);
+        private delegate long GetPk(Liker owner);
+        private delegate void SetPk(Liker owner, long value);
         private delegate string GetProfilePicUrl(Liker owner);
         private delegate void SetProfilePicUrl(Liker owner, string value);
         private delegate bool GetIsPrivate(Liker owner);
@@ -418,7 +418,7 @@ namespace InstagramApi
         private User3 _user;
         private string _text;
         /// <summary>
-        /// This user is a User3, whose pk is a long, unlike the int pk on tagged users and likers.
+        /// This user is a User3, whose pk is a long like those of tagged users and likers.
         /// </summary>
         public User3 user
         {

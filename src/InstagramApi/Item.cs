@@ -13,15 +13,11 @@ namespace InstagramApi
         public string code { set; get; }
         public bool has_more_comments { set; get; }
         public Liker[] likers { set; get; }
-        /// <summary>
-        /// A float keeps only about seven significant digits, so a ten-digit time value here is
-        /// rounded.
-        /// </summary>
-        public float taken_at { set; get; }
+        public double taken_at { set; get; }
         public bool photo_of_you { set; get; }
         public bool caption_is_edited { set; get; }
         public Comment[] comments { set; get; }
-        public float device_timestamp { set; get; }
+        public double device_timestamp { set; get; }
         public Caption caption { set; get; }
         public int comment_count { set; get; }
         public int like_count { set; get; }

@@ -21,7 +21,7 @@ namespace InstagramApi
         private string textValue;
         private int typeValue;
         private MediaDataUser userValue;
-        private int userId;
+        private long userId;
 
         [DataMember]
         public string content_type
@@ -118,12 +118,8 @@ namespace InstagramApi
             }
         }
 
-        /// <summary>
-        /// Kept as an int beside the nested user record, so an id above Int32.MaxValue cannot be
-        /// held here.
-        /// </summary>
         [DataMember]
-        public int user_id
+        public long user_id
         {
             get
             {

@@ -24,7 +24,7 @@ namespace InstagramApi
         private string textValue;
         private int typeValue;
         private MediaDataUser3 userValue;
-        private int userId;
+        private long userId;
 
         [DataMember]
         public string content_type
@@ -167,12 +167,8 @@ namespace InstagramApi
             }
         }
 
-        /// <summary>
-        /// Stays an int, unlike pk, so a large user id does not fit even though the comment key
-        /// would.
-        /// </summary>
         [DataMember]
-        public int user_id
+        public long user_id
         {
             get
             {

@@ -14,10 +14,7 @@ namespace InstagramApi
         /// An absent flag reads as false, the same as a public account.
         /// </summary>
         private bool isPrivate;
-        /// <summary>
-        /// The key is an int, so an id above Int32.MaxValue does not fit.
-        /// </summary>
-        private int primaryKey;
+        private long primaryKey;
         private string profilePicUrl;
         private string userName;
 
@@ -48,7 +45,7 @@ namespace InstagramApi
         }
 
         [DataMember]
-        public int pk
+        public long pk
         {
             get
             {

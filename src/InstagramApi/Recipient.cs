@@ -13,7 +13,7 @@ namespace InstagramApi
         [DataMember]
         public bool is_private { get; set; }
         [DataMember]
-        public int pk { get; set; }
+        public long pk { get; set; }
         [DataMember]
         public string profile_pic_url { get; set; }
         [DataMember]

@@ -13,11 +13,7 @@ namespace InstagramApi
             set;
         }
 
-        /// <summary>
-        /// Declared as Int32, unlike the Int64 ids elsewhere. A JSON value beyond Int32 range makes
-        /// deserialization throw.
-        /// </summary>
-        public Int32 pk
+        public Int64 pk
         {
             get;
             set;
