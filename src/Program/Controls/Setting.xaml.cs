@@ -175,15 +175,23 @@ namespace Program.Controls
                                             try
                                             {
                                                 // A failure leaves the stack trace in ErrorFile and
-                                                // on the clipboard. Any error while doing this is
-                                                // swallowed, so the worker thread cannot crash the
-                                                // process.
+                                                // on the clipboard, which only the UI thread can
+                                                // reach. Any error while doing this is swallowed, so
+                                                // the worker thread cannot crash the process.
                                                 using (StreamWriter stream = File.CreateText(Instagram.ErrorFile))
                                                     stream.WriteLine(ex.ToString());
 
-                                                Clipboard.SetDataObject(ex.ToString(), false);
+                                                Action copy = () => Clipboard.SetDataObject(ex.ToString(), false);
+                                                PART_Notify.Dispatcher.Invoke(copy);
                                             }
                                             catch { }
+                                            // The failure replaces the success text.
+                                            Action failed = () =>
+                                            {
+                                                PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppForeground");
+                                                PART_Notify.ToolTip = PART_Notify.Text = ex is InstagramException ? ex.Message : String.Format(Instagram.NotifyErrorFile.Replace("\r\n", " "), Instagram.ErrorFile);
+                                            };
+                                            PART_Notify.Dispatcher.Invoke(failed);
                                         }
                                         // The notification header counter is cleared whether the
                                         // change succeeded or failed.
@@ -195,7 +203,7 @@ namespace Program.Controls
                         }
                     ).Start();
                     // The success text appears at once, before the worker thread has actually sent
-                    // the change.
+                    // the change; a failure replaces it.
                     PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppSuccessful");
                     PART_Notify.Visibility = Visibility.Visible;
                     PART_Notify.Text = text = Instagram.NotifyPasswordChanged;
@@ -435,12 +443,14 @@ namespace Program.Controls
                      {
                          notification = ex.Message;
                      }
-                     catch
+                     catch (Exception ex)
                      {
                          try
                          {
+                             using (StreamWriter stream = File.CreateText(Instagram.ErrorFile))
+                                 stream.WriteLine(ex.ToString());
                              image.Dispatcher.InvokeShutdown();
-                             notification = "";
+                             notification = String.Format(Instagram.NotifyErrorFile.Replace("\r\n", " "), Instagram.ErrorFile);
                          }
                          catch
                          {
@@ -478,11 +488,10 @@ namespace Program.Controls
                     () =>
                     {
                         PART_Notify.Text = notification;
-                        PART_Notify.Foreground = !notification.Equals(Instagram.NotifyErrorFile) ? (Brush)Application.Current.FindResource("AppSuccessful") : (Brush)Application.Current.FindResource("AppForeground");
+                        PART_Notify.Foreground = notification.Equals(Instagram.NotifyAvatarUpdate) ? (Brush)Application.Current.FindResource("AppSuccessful") : (Brush)Application.Current.FindResource("AppForeground");
                         PART_Notify.Visibility = Visibility.Visible;
                         PART_Notify.ToolTip = notification;
-                        // An empty notification means the exception path shut down the image's
-                        // dispatcher. In that case no counter is added to the header.
+                        // An empty notification adds no counter to the header.
                         NotifySelector.Header = String.IsNullOrEmpty(notification)? NotifySelector.Tag : String.Format("{0} ({1})", NotifySelector.Tag, "1");
                     };
                     PART_Notify.Dispatcher.Invoke(action);
@@ -490,13 +499,15 @@ namespace Program.Controls
                 else
                 {
                     // When the worker produced no image, the file is copied again here on the UI
-                    // thread, so AvatarChanged still gets an image.
-                    image = Instagram.CopyImage(path, Path.Combine(Instagram.DataDir, instagram.Login, "avatar.jpg"));
+                    // thread, so AvatarChanged still gets an image; if that copy fails too, the
+                    // worker's notice stands.
+                    try { image = Instagram.CopyImage(path, Path.Combine(Instagram.DataDir, instagram.Login, "avatar.jpg")); }
+                    catch { }
                     Action action = 
                     () =>
                     {
                         PART_Notify.Text = notification;
-                        PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppSuccessful");
+                        PART_Notify.Foreground = notification.Equals(Instagram.NotifyAvatarUpdate) ? (Brush)Application.Current.FindResource("AppSuccessful") : (Brush)Application.Current.FindResource("AppForeground");
                         PART_Notify.Visibility = Visibility.Visible;
                         PART_Notify.ToolTip = notification;
                         NotifySelector.Header = NotifySelector.Tag;

@@ -60,9 +60,9 @@ namespace Program.Controls
                 else if (PART_Posts.Text.IndexOf(' ') != -1)
                 {
                     Regex r = new Regex("(.*?) ");
-                    // A plain count is parsed with the current culture. If parsing fails, the
-                    // count is 0.
-                    double.TryParse(r.Match(PART_Posts.Text).Value.Trim(), out size);
+                    // A plain count is parsed with the invariant culture, as the setter writes it.
+                    // If parsing fails, the count is 0.
+                    double.TryParse(r.Match(PART_Posts.Text).Value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out size);
                 }
                 else
                     size = 0;

@@ -126,9 +126,9 @@ namespace Program.Controls
             // 默认选项卡
             this.WebcamSelector.IsSelected = true;
             this.Webcam.Visibility = Visibility.Visible;
-            // VideoOut is read without a null check, so Back must come after Start has created the
-            // output.
-            this.Webcam.VideoOut.ReferenceTime = 0;
+            // Without a camera Start creates no output, and there is no frame time to reset.
+            if (this.Webcam.VideoOut != null)
+                this.Webcam.VideoOut.ReferenceTime = 0;
 
             // 删除
             this.PART_Default.Source = new BitmapImage();
