@@ -3,20 +3,10 @@ using System.Runtime.Serialization;
 namespace InstagramApi
 {
     /// <summary>
-    /// A comment's author: the fields of MediaDataUser, with a long key.
+    /// A comment's author, with the fields of MediaDataUser.
     /// </summary>
     [DataContract]
-    public class MediaDataUser3
+    public class MediaDataUser3 : MediaDataUser
     {
-        [DataMember]
-        public string full_name { get; set; }
-        [DataMember]
-        public bool is_private { get; set; }
-        [DataMember]
-        public long pk { get; set; }
-        [DataMember]
-        public string profile_pic_url { get; set; }
-        [DataMember]
-        public string username { get; set; }
     }
 }
