@@ -21,25 +21,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _mediaId;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _mediaId;
             }
             set
             {
-                try
-                {
-                    _mediaId = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _mediaId = value;
             }
         }
 
@@ -50,25 +36,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _text;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _text;
             }
             set
             {
-                try
-                {
-                    _text = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _text = value;
             }
         }
 
@@ -79,25 +51,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _createdAt;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _createdAt;
             }
             set
             {
-                try
-                {
-                    _createdAt = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _createdAt = value;
             }
         }
 
@@ -108,25 +66,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _user;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _user;
             }
             set
             {
-                try
-                {
-                    _user = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _user = value;
             }
         }
 
@@ -137,25 +81,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _pk;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _pk;
             }
             set
             {
-                try
-                {
-                    _pk = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _pk = value;
             }
         }
     }

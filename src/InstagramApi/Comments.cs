@@ -18,25 +18,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _comments;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _comments;
             }
             set
             {
-                try
-                {
-                    _comments = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _comments = value;
             }
         }
 
@@ -48,25 +34,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _nextMaxId;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _nextMaxId;
             }
             set
             {
-                try
-                {
-                    _nextMaxId = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _nextMaxId = value;
             }
         }
     }

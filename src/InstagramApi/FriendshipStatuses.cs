@@ -22,25 +22,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _id;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _id;
             }
             set
             {
-                try
-                {
-                    _id = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _id = value;
             }
         }
 
@@ -52,25 +38,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _following;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _following;
             }
             set
             {
-                try
-                {
-                    _following = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _following = value;
             }
         }
 
@@ -82,25 +54,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _incomingRequest;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _incomingRequest;
             }
             set
             {
-                try
-                {
-                    _incomingRequest = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _incomingRequest = value;
             }
         }
 
@@ -111,25 +69,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _outgoingRequest;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _outgoingRequest;
             }
             set
             {
-                try
-                {
-                    _outgoingRequest = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _outgoingRequest = value;
             }
         }
 
@@ -141,25 +85,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _isPrivate;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _isPrivate;
             }
             set
             {
-                try
-                {
-                    _isPrivate = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _isPrivate = value;
             }
         }
     }

@@ -24,25 +24,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _status;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _status;
             }
             set
             {
-                try
-                {
-                    _status = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _status = value;
             }
         }
 
@@ -54,25 +40,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _incomingRequest;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _incomingRequest;
             }
             set
             {
-                try
-                {
-                    _incomingRequest = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _incomingRequest = value;
             }
         }
 
@@ -84,25 +56,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _outgoingRequest;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _outgoingRequest;
             }
             set
             {
-                try
-                {
-                    _outgoingRequest = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _outgoingRequest = value;
             }
         }
 
@@ -115,25 +73,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _following;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _following;
             }
             set
             {
-                try
-                {
-                    _following = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _following = value;
             }
         }
 
@@ -145,25 +89,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _followedBy;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _followedBy;
             }
             set
             {
-                try
-                {
-                    _followedBy = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _followedBy = value;
             }
         }
 
@@ -175,25 +105,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _blocking;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _blocking;
             }
             set
             {
-                try
-                {
-                    _blocking = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _blocking = value;
             }
         }
 
@@ -205,25 +121,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _isPrivate;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _isPrivate;
             }
             set
             {
-                try
-                {
-                    _isPrivate = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _isPrivate = value;
             }
         }
     }

@@ -29,37 +29,31 @@ namespace InstagramApi
                 // with this instance. The number must yield a delegate of exactly the cast type,
                 // or the cast throws InvalidCastException. A null result passes the cast and then
                 // throws NullReferenceException on the call.
-                try { return ((GetExternalSource)Module.Invoke.Invoke(584))(this); }
-                catch { throw ; }
+                return ((GetExternalSource)Module.Invoke.Invoke(584))(this);
             }
             // Numbers come in pairs, the getter even and the setter one above it. They run on
             // without gaps from 584 here to 673 in Rootobject99, so a new property needs its own
             // pair and must not reuse one.
             set {
-                try { ((SetExternalSource)Module.Invoke.Invoke(585))(this, value); }
-                catch { throw ; }
+                ((SetExternalSource)Module.Invoke.Invoke(585))(this, value);
             }
         }
         public string city
         {
             get {
-                try { return ((GetCity)Module.Invoke.Invoke(586))(this); }
-                catch { throw ; }
+                return ((GetCity)Module.Invoke.Invoke(586))(this);
             }
             set {
-                try { ((SetCity)Module.Invoke.Invoke(587))(this, value); }
-                catch { throw ; }
+                ((SetCity)Module.Invoke.Invoke(587))(this, value);
             }
         }
         public string name
         {
             get {
-                try { return ((GetName)Module.Invoke.Invoke(588))(this); }
-                catch { throw ; }
+                return ((GetName)Module.Invoke.Invoke(588))(this);
             }
             set {
-                try { ((SetName)Module.Invoke.Invoke(589))(this, value); }
-                catch { throw ; }
+                ((SetName)Module.Invoke.Invoke(589))(this, value);
             }
         }
         /// <summary>
@@ -69,12 +63,10 @@ namespace InstagramApi
         public long facebook_places_id
         {
             get {
-                try { return ((GetFacebookPlacesId)Module.Invoke.Invoke(590))(this); }
-                catch { throw ; }
+                return ((GetFacebookPlacesId)Module.Invoke.Invoke(590))(this);
             }
             set {
-                try { ((SetFacebookPlacesId)Module.Invoke.Invoke(591))(this, value); }
-                catch { throw ; }
+                ((SetFacebookPlacesId)Module.Invoke.Invoke(591))(this, value);
             }
         }
         /// <summary>
@@ -85,34 +77,28 @@ namespace InstagramApi
         public object external_id
         {
             get {
-                try { return ((GetExternalId)Module.Invoke.Invoke(592))(this); }
-                catch { throw ; }
+                return ((GetExternalId)Module.Invoke.Invoke(592))(this);
             }
             set {
-                try { ((SetExternalId)Module.Invoke.Invoke(593))(this, value); }
-                catch { throw ; }
+                ((SetExternalId)Module.Invoke.Invoke(593))(this, value);
             }
         }
         public string state
         {
             get {
-                try { return ((GetState)Module.Invoke.Invoke(594))(this); }
-                catch { throw ; }
+                return ((GetState)Module.Invoke.Invoke(594))(this);
             }
             set {
-                try { ((SetState)Module.Invoke.Invoke(595))(this, value); }
-                catch { throw ; }
+                ((SetState)Module.Invoke.Invoke(595))(this, value);
             }
         }
         public string address
         {
             get {
-                try { return ((GetAddress)Module.Invoke.Invoke(596))(this); }
-                catch { throw ; }
+                return ((GetAddress)Module.Invoke.Invoke(596))(this);
             }
             set {
-                try { ((SetAddress)Module.Invoke.Invoke(597))(this, value); }
-                catch { throw ; }
+                ((SetAddress)Module.Invoke.Invoke(597))(this, value);
             }
         }
         /// <summary>
@@ -122,12 +108,10 @@ namespace InstagramApi
         public float lat
         {
             get {
-                try { return ((GetLat)Module.Invoke.Invoke(598))(this); }
-                catch { throw ; }
+                return ((GetLat)Module.Invoke.Invoke(598))(this);
             }
             set {
-                try { ((SetLat)Module.Invoke.Invoke(599))(this, value); }
-                catch { throw ; }
+                ((SetLat)Module.Invoke.Invoke(599))(this, value);
             }
         }
         /// <summary>
@@ -136,12 +120,10 @@ namespace InstagramApi
         public int pk
         {
             get {
-                try { return ((GetPk)Module.Invoke.Invoke(600))(this); }
-                catch { throw ; }
+                return ((GetPk)Module.Invoke.Invoke(600))(this);
             }
             set {
-                try { ((SetPk)Module.Invoke.Invoke(601))(this, value); }
-                catch { throw ; }
+                ((SetPk)Module.Invoke.Invoke(601))(this, value);
             }
         }
         /// <summary>
@@ -150,23 +132,19 @@ namespace InstagramApi
         public float lng
         {
             get {
-                try { return ((GetLng)Module.Invoke.Invoke(602))(this); }
-                catch { throw ; }
+                return ((GetLng)Module.Invoke.Invoke(602))(this);
             }
             set {
-                try { ((SetLng)Module.Invoke.Invoke(603))(this, value); }
-                catch { throw ; }
+                ((SetLng)Module.Invoke.Invoke(603))(this, value);
             }
         }
         public string foursquare_v2_id
         {
             get {
-                try { return ((GetFoursquareV2Id)Module.Invoke.Invoke(604))(this); }
-                catch { throw ; }
+                return ((GetFoursquareV2Id)Module.Invoke.Invoke(604))(this);
             }
             set {
-                try { ((SetFoursquareV2Id)Module.Invoke.Invoke(605))(this, value); }
-                catch { throw ; }
+                ((SetFoursquareV2Id)Module.Invoke.Invoke(605))(this, value);
             }
         }
         /// <summary>
@@ -210,12 +188,10 @@ namespace InstagramApi
             // Entries may be null when the payload has no tags, so callers should not assume an
             // empty array.
             get {
-                try { return ((GetEntries)Module.Invoke.Invoke(606))(this); }
-                catch { throw ; }
+                return ((GetEntries)Module.Invoke.Invoke(606))(this);
             }
             set {
-                try { ((SetEntries)Module.Invoke.Invoke(607))(this, value); }
-                catch { throw ; }
+                ((SetEntries)Module.Invoke.Invoke(607))(this, value);
             }
         }
         private delegate UserTag[] GetEntries(Usertags owner);
@@ -229,12 +205,10 @@ namespace InstagramApi
         public float[] position
         {
             get {
-                try { return ((GetPosition)Module.Invoke.Invoke(608))(this); }
-                catch { throw ; }
+                return ((GetPosition)Module.Invoke.Invoke(608))(this);
             }
             set {
-                try { ((SetPosition)Module.Invoke.Invoke(609))(this, value); }
-                catch { throw ; }
+                ((SetPosition)Module.Invoke.Invoke(609))(this, value);
             }
         }
         /// <summary>
@@ -243,12 +217,10 @@ namespace InstagramApi
         public User2 user
         {
             get {
-                try { return ((GetUser)Module.Invoke.Invoke(610))(this); }
-                catch { throw ; }
+                return ((GetUser)Module.Invoke.Invoke(610))(this);
             }
             set {
-                try { ((SetUser)Module.Invoke.Invoke(611))(this, value); }
-                catch { throw ; }
+                ((SetUser)Module.Invoke.Invoke(611))(this, value);
             }
         }
         private delegate float[] GetPosition(UserTag owner);
@@ -271,56 +243,46 @@ namespace InstagramApi
         public string username
         {
             get {
-                try { return ((GetUsername)Module.Invoke.Invoke(612))(this); }
-                catch { throw ; }
+                return ((GetUsername)Module.Invoke.Invoke(612))(this);
             }
             set {
-                try { ((SetUsername)Module.Invoke.Invoke(613))(this, value); }
-                catch { throw ; }
+                ((SetUsername)Module.Invoke.Invoke(613))(this, value);
             }
         }
         public long pk
         {
             get {
-                try { return ((GetPk)Module.Invoke.Invoke(614))(this); }
-                catch { throw ; }
+                return ((GetPk)Module.Invoke.Invoke(614))(this);
             }
             set {
-                try { ((SetPk)Module.Invoke.Invoke(615))(this, value); }
-                catch { throw ; }
+                ((SetPk)Module.Invoke.Invoke(615))(this, value);
             }
         }
         public string profile_pic_url
         {
             get {
-                try { return ((GetProfilePicUrl)Module.Invoke.Invoke(616))(this); }
-                catch { throw ; }
+                return ((GetProfilePicUrl)Module.Invoke.Invoke(616))(this);
             }
             set {
-                try { ((SetProfilePicUrl)Module.Invoke.Invoke(617))(this, value); }
-                catch { throw ; }
+                ((SetProfilePicUrl)Module.Invoke.Invoke(617))(this, value);
             }
         }
         public bool is_private
         {
             get {
-                try { return ((GetIsPrivate)Module.Invoke.Invoke(618))(this); }
-                catch { throw ; }
+                return ((GetIsPrivate)Module.Invoke.Invoke(618))(this);
             }
             set {
-                try { ((SetIsPrivate)Module.Invoke.Invoke(619))(this, value); }
-                catch { throw ; }
+                ((SetIsPrivate)Module.Invoke.Invoke(619))(this, value);
             }
         }
         public string full_name
         {
             get {
-                try { return ((GetFullName)Module.Invoke.Invoke(620))(this); }
-                catch { throw ; }
+                return ((GetFullName)Module.Invoke.Invoke(620))(this);
             }
             set {
-                try { ((SetFullName)Module.Invoke.Invoke(621))(this, value); }
-                catch { throw ; }
+                ((SetFullName)Module.Invoke.Invoke(621))(this, value);
             }
         }
         private delegate string GetUsername(User2 owner);
@@ -349,56 +311,46 @@ namespace InstagramApi
         public string username
         {
             get {
-                try { return ((GetUsername)Module.Invoke.Invoke(622))(this); }
-                catch { throw ; }
+                return ((GetUsername)Module.Invoke.Invoke(622))(this);
             }
             set {
-                try { ((SetUsername)Module.Invoke.Invoke(623))(this, value); }
-                catch { throw ; }
+                ((SetUsername)Module.Invoke.Invoke(623))(this, value);
             }
         }
         public long pk
         {
             get {
-                try { return ((GetPk)Module.Invoke.Invoke(624))(this); }
-                catch { throw ; }
+                return ((GetPk)Module.Invoke.Invoke(624))(this);
             }
             set {
-                try { ((SetPk)Module.Invoke.Invoke(625))(this, value); }
-                catch { throw ; }
+                ((SetPk)Module.Invoke.Invoke(625))(this, value);
             }
         }
         public string profile_pic_url
         {
             get {
-                try { return ((GetProfilePicUrl)Module.Invoke.Invoke(626))(this); }
-                catch { throw ; }
+                return ((GetProfilePicUrl)Module.Invoke.Invoke(626))(this);
             }
             set {
-                try { ((SetProfilePicUrl)Module.Invoke.Invoke(627))(this, value); }
-                catch { throw ; }
+                ((SetProfilePicUrl)Module.Invoke.Invoke(627))(this, value);
             }
         }
         public bool is_private
         {
             get {
-                try { return ((GetIsPrivate)Module.Invoke.Invoke(628))(this); }
-                catch { throw ; }
+                return ((GetIsPrivate)Module.Invoke.Invoke(628))(this);
             }
             set {
-                try { ((SetIsPrivate)Module.Invoke.Invoke(629))(this, value); }
-                catch { throw ; }
+                ((SetIsPrivate)Module.Invoke.Invoke(629))(this, value);
             }
         }
         public string full_name
         {
             get {
-                try { return ((GetFullName)Module.Invoke.Invoke(630))(this); }
-                catch { throw ; }
+                return ((GetFullName)Module.Invoke.Invoke(630))(this);
             }
             set {
-                try { ((SetFullName)Module.Invoke.Invoke(631))(this, value); }
-                catch { throw ; }
+                ((SetFullName)Module.Invoke.Invoke(631))(this, value);
             }
         }
         private delegate string GetUsername(Liker owner);
@@ -423,23 +375,19 @@ namespace InstagramApi
         public User3 user
         {
             get {
-                try { return ((GetUser)Module.Invoke.Invoke(632))(this); }
-                catch { throw ; }
+                return ((GetUser)Module.Invoke.Invoke(632))(this);
             }
             set {
-                try { ((SetUser)Module.Invoke.Invoke(633))(this, value); }
-                catch { throw ; }
+                ((SetUser)Module.Invoke.Invoke(633))(this, value);
             }
         }
         public string text
         {
             get {
-                try { return ((GetText)Module.Invoke.Invoke(634))(this); }
-                catch { throw ; }
+                return ((GetText)Module.Invoke.Invoke(634))(this);
             }
             set {
-                try { ((SetText)Module.Invoke.Invoke(635))(this, value); }
-                catch { throw ; }
+                ((SetText)Module.Invoke.Invoke(635))(this, value);
             }
         }
 
@@ -462,12 +410,10 @@ namespace InstagramApi
         public string username
         {
             get {
-                try { return ((GetUsername)Module.Invoke.Invoke(636))(this); }
-                catch { throw ; }
+                return ((GetUsername)Module.Invoke.Invoke(636))(this);
             }
             set {
-                try { ((SetUsername)Module.Invoke.Invoke(637))(this, value); }
-                catch { throw ; }
+                ((SetUsername)Module.Invoke.Invoke(637))(this, value);
             }
         }
         /// <summary>
@@ -476,45 +422,37 @@ namespace InstagramApi
         public long pk
         {
             get {
-                try { return ((GetPk)Module.Invoke.Invoke(638))(this); }
-                catch { throw ; }
+                return ((GetPk)Module.Invoke.Invoke(638))(this);
             }
             set {
-                try { ((SetPk)Module.Invoke.Invoke(639))(this, value); }
-                catch { throw ; }
+                ((SetPk)Module.Invoke.Invoke(639))(this, value);
             }
         }
         public string profile_pic_url
         {
             get {
-                try { return ((GetProfilePicUrl)Module.Invoke.Invoke(640))(this); }
-                catch { throw ; }
+                return ((GetProfilePicUrl)Module.Invoke.Invoke(640))(this);
             }
             set {
-                try { ((SetProfilePicUrl)Module.Invoke.Invoke(641))(this, value); }
-                catch { throw ; }
+                ((SetProfilePicUrl)Module.Invoke.Invoke(641))(this, value);
             }
         }
         public bool is_private
         {
             get {
-                try { return ((GetIsPrivate)Module.Invoke.Invoke(642))(this); }
-                catch { throw ; }
+                return ((GetIsPrivate)Module.Invoke.Invoke(642))(this);
             }
             set {
-                try { ((SetIsPrivate)Module.Invoke.Invoke(643))(this, value); }
-                catch { throw ; }
+                ((SetIsPrivate)Module.Invoke.Invoke(643))(this, value);
             }
         }
         public string full_name
         {
             get {
-                try { return ((GetFullName)Module.Invoke.Invoke(644))(this); }
-                catch { throw ; }
+                return ((GetFullName)Module.Invoke.Invoke(644))(this);
             }
             set {
-                try { ((SetFullName)Module.Invoke.Invoke(645))(this, value); }
-                catch { throw ; }
+                ((SetFullName)Module.Invoke.Invoke(645))(this, value);
             }
         }
         private delegate string GetUsername(User3 owner);
@@ -538,23 +476,19 @@ namespace InstagramApi
         public string url
         {
             get {
-                try { return ((GetUrl)Module.Invoke.Invoke(646))(this); }
-                catch { throw ; }
+                return ((GetUrl)Module.Invoke.Invoke(646))(this);
             }
             set {
-                try { ((SetUrl)Module.Invoke.Invoke(647))(this, value); }
-                catch { throw ; }
+                ((SetUrl)Module.Invoke.Invoke(647))(this, value);
             }
         }
         public int width
         {
             get {
-                try { return ((GetWidth)Module.Invoke.Invoke(648))(this); }
-                catch { throw ; }
+                return ((GetWidth)Module.Invoke.Invoke(648))(this);
             }
             set {
-                try { ((SetWidth)Module.Invoke.Invoke(649))(this, value); }
-                catch { throw ; }
+                ((SetWidth)Module.Invoke.Invoke(649))(this, value);
             }
         }
         /// <summary>
@@ -563,23 +497,19 @@ namespace InstagramApi
         public int type
         {
             get {
-                try { return ((GetType)Module.Invoke.Invoke(650))(this); }
-                catch { throw ; }
+                return ((GetType)Module.Invoke.Invoke(650))(this);
             }
             set {
-                try { ((SetType)Module.Invoke.Invoke(651))(this, value); }
-                catch { throw ; }
+                ((SetType)Module.Invoke.Invoke(651))(this, value);
             }
         }
         public int height
         {
             get {
-                try { return ((GetHeight)Module.Invoke.Invoke(652))(this); }
-                catch { throw ; }
+                return ((GetHeight)Module.Invoke.Invoke(652))(this);
             }
             set {
-                try { ((SetHeight)Module.Invoke.Invoke(653))(this, value); }
-                catch { throw ; }
+                ((SetHeight)Module.Invoke.Invoke(653))(this, value);
             }
         }
         private delegate string GetUrl(Image_Versions owner);
@@ -605,23 +535,19 @@ namespace InstagramApi
         public string url
         {
             get {
-                try { return ((GetUrl)Module.Invoke.Invoke(654))(this); }
-                catch { throw ; }
+                return ((GetUrl)Module.Invoke.Invoke(654))(this);
             }
             set {
-                try { ((SetUrl)Module.Invoke.Invoke(655))(this, value); }
-                catch { throw ; }
+                ((SetUrl)Module.Invoke.Invoke(655))(this, value);
             }
         }
         public int width
         {
             get {
-                try { return ((GetWidth)Module.Invoke.Invoke(656))(this); }
-                catch { throw ; }
+                return ((GetWidth)Module.Invoke.Invoke(656))(this);
             }
             set {
-                try { ((SetWidth)Module.Invoke.Invoke(657))(this, value); }
-                catch { throw ; }
+                ((SetWidth)Module.Invoke.Invoke(657))(this, value);
             }
         }
         /// <summary>
@@ -630,23 +556,19 @@ namespace InstagramApi
         public int type
         {
             get {
-                try { return ((GetType)Module.Invoke.Invoke(658))(this); }
-                catch { throw ; }
+                return ((GetType)Module.Invoke.Invoke(658))(this);
             }
             set {
-                try { ((SetType)Module.Invoke.Invoke(659))(this, value); }
-                catch { throw ; }
+                ((SetType)Module.Invoke.Invoke(659))(this, value);
             }
         }
         public int height
         {
             get {
-                try { return ((GetHeight)Module.Invoke.Invoke(660))(this); }
-                catch { throw ; }
+                return ((GetHeight)Module.Invoke.Invoke(660))(this);
             }
             set {
-                try { ((SetHeight)Module.Invoke.Invoke(661))(this, value); }
-                catch { throw ; }
+                ((SetHeight)Module.Invoke.Invoke(661))(this, value);
             }
         }
         private delegate string GetUrl(Video_Versions owner);
@@ -679,12 +601,10 @@ namespace InstagramApi
         public string status
         {
             get {
-                try { return ((GetStatus)Module.Invoke.Invoke(662))(this); }
-                catch { throw ; }
+                return ((GetStatus)Module.Invoke.Invoke(662))(this);
             }
             set {
-                try { ((SetStatus)Module.Invoke.Invoke(663))(this, value); }
-                catch { throw ; }
+                ((SetStatus)Module.Invoke.Invoke(663))(this, value);
             }
         }
         /// <summary>
@@ -694,23 +614,19 @@ namespace InstagramApi
         public int num_results
         {
             get {
-                try { return ((GetNumResults)Module.Invoke.Invoke(664))(this); }
-                catch { throw ; }
+                return ((GetNumResults)Module.Invoke.Invoke(664))(this);
             }
             set {
-                try { ((SetNumResults)Module.Invoke.Invoke(665))(this, value); }
-                catch { throw ; }
+                ((SetNumResults)Module.Invoke.Invoke(665))(this, value);
             }
         }
         public bool auto_load_more_enabled
         {
             get {
-                try { return ((GetAutoLoadMoreEnabled)Module.Invoke.Invoke(666))(this); }
-                catch { throw ; }
+                return ((GetAutoLoadMoreEnabled)Module.Invoke.Invoke(666))(this);
             }
             set {
-                try { ((SetAutoLoadMoreEnabled)Module.Invoke.Invoke(667))(this, value); }
-                catch { throw ; }
+                ((SetAutoLoadMoreEnabled)Module.Invoke.Invoke(667))(this, value);
             }
         }
         /// <summary>
@@ -719,12 +635,10 @@ namespace InstagramApi
         public Item99[] items
         {
             get {
-                try { return ((GetItems)Module.Invoke.Invoke(668))(this); }
-                catch { throw ; }
+                return ((GetItems)Module.Invoke.Invoke(668))(this);
             }
             set {
-                try { ((SetItems)Module.Invoke.Invoke(669))(this, value); }
-                catch { throw ; }
+                ((SetItems)Module.Invoke.Invoke(669))(this, value);
             }
         }
         /// <summary>
@@ -733,12 +647,10 @@ namespace InstagramApi
         public bool more_available
         {
             get {
-                try { return ((GetMoreAvailable)Module.Invoke.Invoke(670))(this); }
-                catch { throw ; }
+                return ((GetMoreAvailable)Module.Invoke.Invoke(670))(this);
             }
             set {
-                try { ((SetMoreAvailable)Module.Invoke.Invoke(671))(this, value); }
-                catch { throw ; }
+                ((SetMoreAvailable)Module.Invoke.Invoke(671))(this, value);
             }
         }
         /// <summary>
@@ -748,12 +660,10 @@ namespace InstagramApi
         public string next_max_id
         {
             get {
-                try { return ((GetNextMaxId)Module.Invoke.Invoke(672))(this); }
-                catch { throw ; }
+                return ((GetNextMaxId)Module.Invoke.Invoke(672))(this);
             }
             set {
-                try { ((SetNextMaxId)Module.Invoke.Invoke(673))(this, value); }
-                catch { throw ; }
+                ((SetNextMaxId)Module.Invoke.Invoke(673))(this, value);
             }
         }
         private delegate string GetStatus(Rootobject99 owner);

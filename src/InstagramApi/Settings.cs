@@ -18,25 +18,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _status;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _status;
             }
             set
             {
-                try
-                {
-                    _status = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _status = value;
             }
         }
 
@@ -48,25 +34,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _user;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _user;
             }
             set
             {
-                try
-                {
-                    _user = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _user = value;
             }
         }
     }

@@ -30,25 +30,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _username;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _username;
             }
             set
             {
-                try
-                {
-                    _username = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _username = value;
             }
         }
 
@@ -60,25 +46,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _phoneNumber;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _phoneNumber;
             }
             set
             {
-                try
-                {
-                    _phoneNumber = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _phoneNumber = value;
             }
         }
 
@@ -89,25 +61,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _hasAnonymousProfilePicture;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _hasAnonymousProfilePicture;
             }
             set
             {
-                try
-                {
-                    _hasAnonymousProfilePicture = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _hasAnonymousProfilePicture = value;
             }
         }
 
@@ -119,25 +77,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _countryCode;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _countryCode;
             }
             set
             {
-                try
-                {
-                    _countryCode = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _countryCode = value;
             }
         }
 
@@ -148,25 +92,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _gender;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _gender;
             }
             set
             {
-                try
-                {
-                    _gender = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _gender = value;
             }
         }
 
@@ -178,25 +108,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _nationalNumber;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _nationalNumber;
             }
             set
             {
-                try
-                {
-                    _nationalNumber = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _nationalNumber = value;
             }
         }
 
@@ -207,25 +123,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _profilePicUrl;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _profilePicUrl;
             }
             set
             {
-                try
-                {
-                    _profilePicUrl = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _profilePicUrl = value;
             }
         }
 
@@ -237,25 +139,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _biography;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _biography;
             }
             set
             {
-                try
-                {
-                    _biography = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _biography = value;
             }
         }
 
@@ -263,25 +151,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _fullName;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _fullName;
             }
             set
             {
-                try
-                {
-                    _fullName = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _fullName = value;
             }
         }
 
@@ -293,25 +167,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _pk;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _pk;
             }
             set
             {
-                try
-                {
-                    _pk = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _pk = value;
             }
         }
 
@@ -322,25 +182,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _email;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _email;
             }
             set
             {
-                try
-                {
-                    _email = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _email = value;
             }
         }
 
@@ -351,25 +197,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _isPrivate;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _isPrivate;
             }
             set
             {
-                try
-                {
-                    _isPrivate = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _isPrivate = value;
             }
         }
 
@@ -380,25 +212,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _externalUrl;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _externalUrl;
             }
             set
             {
-                try
-                {
-                    _externalUrl = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _externalUrl = value;
             }
         }
     }

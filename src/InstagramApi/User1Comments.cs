@@ -20,25 +20,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _username;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _username;
             }
             set
             {
-                try
-                {
-                    _username = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _username = value;
             }
         }
 
@@ -49,25 +35,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _profilePicUrl;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _profilePicUrl;
             }
             set
             {
-                try
-                {
-                    _profilePicUrl = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _profilePicUrl = value;
             }
         }
 
@@ -79,25 +51,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _pk;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _pk;
             }
             set
             {
-                try
-                {
-                    _pk = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _pk = value;
             }
         }
 
@@ -108,25 +66,11 @@ namespace InstagramApi
         {
             get
             {
-                try
-                {
-                    return _isPrivate;
-                }
-                catch
-                {
-                    throw;
-                }
+                return _isPrivate;
             }
             set
             {
-                try
-                {
-                    _isPrivate = value;
-                }
-                catch
-                {
-                    throw;
-                }
+                _isPrivate = value;
             }
         }
     }
