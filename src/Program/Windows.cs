@@ -9,9 +9,9 @@ using System.Windows.Threading;
 namespace Program
 {
     /// <summary>
-    /// Takes an integer class key and returns a delegate.
+    /// Takes a member's number and returns the delegate of its body.
     /// </summary>
-    internal delegate Delegate GetHandler(int classKey);
+    internal delegate Delegate GetHandler(int number);
     
     /// <summary>
     /// Per-window callback taking a handle and a pointer argument.

@@ -53,24 +53,24 @@ namespace Program.Pages
         [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
         void IComponentConnector.Connect(int connectionId, object target) { ((ConnectAction)Module.Invoke.Invoke(1368))(this, connectionId, target); }
 
-        private delegate void AddLoginPressed(Authorize p0, RoutedEventHandler value);
-        private delegate void RemoveLoginPressed(Authorize p0, RoutedEventHandler value);
-        private delegate void AddSigninPressed(Authorize p0, RoutedEventHandler value);
-        private delegate void RemoveSigninPressed(Authorize p0, RoutedEventHandler value);
-        private delegate void AddResetPressed(Authorize p0, RoutedEventHandler value);
-        private delegate void RemoveResetPressed(Authorize p0, RoutedEventHandler value);
-        private delegate string GetLogin(Authorize p0);
-        private delegate void SetLogin(Authorize p0, string value);
-        private delegate string GetPassword(Authorize p0);
-        private delegate void SetPassword(Authorize p0, string value);
-        private delegate bool? GetRemember(Authorize p0);
-        private delegate void SetRemember(Authorize p0, bool? value);
-        private delegate void ResetAction(Authorize p0);
-        private delegate void LoginHandler(Authorize p0, object sender, RoutedEventArgs e);
-        private delegate void SigninHandler(Authorize p0, object sender, RoutedEventArgs e);
-        private delegate void ResetPasswordHandler(Authorize p0, object sender, RoutedEventArgs e);
-        private delegate void PasswordChangedHandler(Authorize p0, object sender, RoutedEventArgs e);
-        private delegate void InitializeAction(Authorize p0);
-        private delegate void ConnectAction(Authorize p0, int connectionId, object target);
+        private delegate void AddLoginPressed(Authorize owner, RoutedEventHandler value);
+        private delegate void RemoveLoginPressed(Authorize owner, RoutedEventHandler value);
+        private delegate void AddSigninPressed(Authorize owner, RoutedEventHandler value);
+        private delegate void RemoveSigninPressed(Authorize owner, RoutedEventHandler value);
+        private delegate void AddResetPressed(Authorize owner, RoutedEventHandler value);
+        private delegate void RemoveResetPressed(Authorize owner, RoutedEventHandler value);
+        private delegate string GetLogin(Authorize owner);
+        private delegate void SetLogin(Authorize owner, string value);
+        private delegate string GetPassword(Authorize owner);
+        private delegate void SetPassword(Authorize owner, string value);
+        private delegate bool? GetRemember(Authorize owner);
+        private delegate void SetRemember(Authorize owner, bool? value);
+        private delegate void ResetAction(Authorize owner);
+        private delegate void LoginHandler(Authorize owner, object sender, RoutedEventArgs e);
+        private delegate void SigninHandler(Authorize owner, object sender, RoutedEventArgs e);
+        private delegate void ResetPasswordHandler(Authorize owner, object sender, RoutedEventArgs e);
+        private delegate void PasswordChangedHandler(Authorize owner, object sender, RoutedEventArgs e);
+        private delegate void InitializeAction(Authorize owner);
+        private delegate void ConnectAction(Authorize owner, int connectionId, object target);
     }
 }
