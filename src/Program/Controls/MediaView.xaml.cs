@@ -134,7 +134,7 @@ namespace Program.Controls
             if (_box != null && this.InstagramService != null) {
                 try {
                     var lk = this.InstagramService.Like(Id, this.PART_Like.IsChecked.GetValueOrDefault());
-                    if (lk.@Message == "ok") {
+                    if (lk.Message == "ok") {
                         // The box is told to reorder only after the server confirms, and before
                         // listeners hear of the like.
                         _box.Reorder(this.Id);

@@ -148,8 +148,6 @@ namespace Program.Controls
                             {
                                 if (null != (param = handler.GetInvocationList()))
                                 {
-                                    string path;
-                                    path = Instagram.DataDir;
                                     // Holds the account's Guard for both the re-create and the
                                     // save, so other users of the same Instagram object do not see
                                     // half-updated credentials.
@@ -159,7 +157,7 @@ namespace Program.Controls
                                         {
                                             // The account is rebuilt with the confirmed password
                                             // while the other profile fields stay the same.
-                                            instagram.Create(instagram.Name, instagram.Email, "", path, instagram.Login, confirmPassword, instagram.Phone, instagram.About, instagram.Category, instagram.Website);
+                                            instagram.Create(instagram.Name, instagram.Email, "", Instagram.DataDir, instagram.Login, confirmPassword, instagram.Phone, instagram.About, instagram.Category, instagram.Website);
                                             instagram.SaveAccountData(true, false);
                                             Action action = () =>
                                             {
@@ -358,7 +356,8 @@ namespace Program.Controls
 
             // The colour is chosen by comparing the final text with the success message. Success
             // is green, anything else uses the default foreground.
-            PART_Notify.Foreground = ((PART_Notify.Text = text) == Instagram.NotifyAccountUpdate) ? PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppSuccessful") : PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppForeground");
+            PART_Notify.Text = text;
+            PART_Notify.Foreground = text == Instagram.NotifyAccountUpdate ? (Brush)Application.Current.FindResource("AppSuccessful") : (Brush)Application.Current.FindResource("AppForeground");
             PART_Notify.Visibility = Visibility.Visible;
             PART_Notify.ToolTip = text;
             NotifySelector.Header = NotifySelector.Tag;
@@ -464,10 +463,10 @@ namespace Program.Controls
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            DateTime flashback = DateTime.Now;
+            DateTime started = DateTime.Now;
             // Polls every 200 ms. With a Timeout of 10, this is about 50 checks before giving up.
-            while (thread.IsAlive && DateTime.Now.Subtract(flashback).TotalSeconds <= instagram.Options.Timeout)
-                System.Threading.Thread.Sleep(200);
+            while (thread.IsAlive && DateTime.Now.Subtract(started).TotalSeconds <= instagram.Options.Timeout)
+                Thread.Sleep(200);
 
             if (thread.IsAlive)
             {
@@ -475,7 +474,7 @@ namespace Program.Controls
                 // ignored so the UI still reports the timeout.
                 try { thread.Suspend(); } catch { try { thread.Abort(); } catch { } }
                 PART_Notify.Text = InstagramApi.Directives.TIMEOUT;
-                PART_Notify.Foreground = (PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppForeground"));
+                PART_Notify.Foreground = (Brush)Application.Current.FindResource("AppForeground");
                 PART_Notify.Visibility = Visibility.Visible;
                 PART_Notify.ToolTip = PART_Notify.Text;
                 NotifySelector.Header = String.Format("{0} ({1})", NotifySelector.Tag, "1");
